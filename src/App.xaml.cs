@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Core.FluentSplashScreenUI;
 using System;
 using System.Windows;
 using System.Windows.Threading;

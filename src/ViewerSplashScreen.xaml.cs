@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core.FluentSplashScreenUI;
 using DevExpress.Xpf.Core;
 using System.Windows;
 using System.Windows.Controls;

@@ -34,11 +34,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarSubItem : BarLinkContainerItem { }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -46,7 +42,7 @@ namespace DevExpress.Xpf.Bars
     {
         public event ItemClickEventHandler ItemClick;
 
-        internal void RaiseItemClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+        internal void RaiseItemClick() { ItemClick?.Invoke(this, new ItemClickEventArgs()); }
     }
 
     [ContentProperty("BarItems")]

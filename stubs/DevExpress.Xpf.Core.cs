@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Xpf.Core and DevExpress.Mvvm: plain WPF windows and message box, with the
 // members that the viewer uses.
+using DevExpress.Mvvm;
 using System;
 using System.Windows;
 using System.Windows.Markup;
@@ -34,15 +35,15 @@ namespace DevExpress.Xpf.Core
     public class SplashScreenManager
     {
         readonly Func<Window> createSplashScreen;
-        readonly object viewModel;
+        readonly DXSplashScreenViewModel viewModel;
 
-        SplashScreenManager(Func<Window> createSplashScreen, object viewModel)
+        SplashScreenManager(Func<Window> createSplashScreen, DXSplashScreenViewModel viewModel)
         {
             this.createSplashScreen = createSplashScreen;
             this.viewModel = viewModel;
         }
 
-        public static SplashScreenManager Create(Func<Window> createSplashScreen, object viewModel)
+        public static SplashScreenManager Create(Func<Window> createSplashScreen, DXSplashScreenViewModel viewModel)
         {
             return new SplashScreenManager(createSplashScreen, viewModel);
         }

@@ -18,7 +18,7 @@ namespace Kiln_Shell_Viewer
     public partial class MainWindow : ThemedWindow
     {
         /// <summary>
-        /// Kept so Closing can dispose the EffectsManager of the last view shown.
+        /// Kept so the next open and Closing can dispose the EffectsManager of the view shown.
         /// </summary>
         ShellThrowMeasurement shellThrowMeasurement = null;
 
@@ -38,8 +38,8 @@ namespace Kiln_Shell_Viewer
 
             if (openFileDialog1.ShowDialog() == true)
             {
-                // Stores the full file path, not just its folder, and persists it per user.
-                Settings.Default.acc_path = openFileDialog1.FileName;
+                // Stores the file's folder, the dialog's next InitialDirectory, and persists it per user.
+                Settings.Default.acc_path = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
                 Settings.Default.Save();
 
                 DatabaseHelper databaseHelper = new DatabaseHelper();
@@ -51,9 +51,8 @@ namespace Kiln_Shell_Viewer
                 JALTELINProject readData = databaseHelper.readProject(openFileDialog1.FileName, openFileDialog1.SafeFileName);
 
                
-                // A file with no inspections throws at Inspections[0] below, since only the first
-                // one is shown.
-                if (readData == null)
+                // Only the first inspection is shown, so a file with none cannot be opened either.
+                if (readData == null || readData.Inspections.Count == 0)
                 {
                     DXMessageBox.Show("The inspection file could not be opened.\n", "ERROR!", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
@@ -61,6 +60,14 @@ namespace Kiln_Shell_Viewer
                 {
                     (this.DataContext as MainViewModel).SelectedProject = readData;
                     (this.DataContext as MainViewModel).SelectedInspection = readData.Inspections[0];
+
+                    // The view being replaced gives up its EffectsManager, as in Closing.
+                    if (shellThrowMeasurement != null)
+                    {
+                        var item = (shellThrowMeasurement.DataContext as ShellThrowViewModel).EffectsManager;
+                        Disposer.RemoveAndDispose(ref item);
+                        (shellThrowMeasurement.DataContext as ShellThrowViewModel).EffectsManager = null;
+                    }
 
                     shellThrowMeasurement = new ShellThrowMeasurement();
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).ShellThrowInspection = (this.DataContext as MainViewModel).SelectedInspection;
@@ -120,7 +127,7 @@ namespace Kiln_Shell_Viewer
                 // Text after the last backslash, e.g. C:\Kilns\k1.3DShell gives k1.3DShell; a path
                 // without backslashes stays whole.
                 String sFileName = ProjectFileLocation.ProjectPath.Substring(ProjectFileLocation.ProjectPath.LastIndexOf('\\') + 1);
-                Settings.Default.acc_path = ProjectFileLocation.ProjectPath;
+                Settings.Default.acc_path = System.IO.Path.GetDirectoryName(ProjectFileLocation.ProjectPath);
                 Settings.Default.Save();
 
                 DatabaseHelper databaseHelper = new DatabaseHelper();
@@ -131,7 +138,7 @@ namespace Kiln_Shell_Viewer
                 JALTELINProject readData = databaseHelper.readProject(ProjectFileLocation.ProjectPath, sFileName);
 
 
-                if (readData == null)
+                if (readData == null || readData.Inspections.Count == 0)
                 {
                     DXMessageBox.Show("The inspection file could not be opened.\n", "ERROR!", MessageBoxButton.OK, MessageBoxImage.Error);
                 }

@@ -24,8 +24,7 @@ namespace Kiln_Shell_Viewer
             {
                 if (args[1].EndsWith(".3DShell", StringComparison.OrdinalIgnoreCase))
                 {
-                    String sIn = args[1];
-                    ProjectFileLocation.ProjectPath = sIn;
+                    ProjectFileLocation.ProjectPath = args[1];
                     ProjectFileLocation.ProjectSelected = true;
                 }
                 else

@@ -74,7 +74,7 @@ namespace Kiln_Shell_Viewer
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).CurrentProject = (this.DataContext as MainViewModel).SelectedProject;
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).ParentMainViewModel = this.DataContext as MainViewModel;
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).RefreshSelection();
-                    (shellThrowMeasurement.DataContext as ShellThrowViewModel).Prepare3D(); ;
+                    (shellThrowMeasurement.DataContext as ShellThrowViewModel).Prepare3D();
                     // Replaces whatever was in the Measurement panel.
                     measurementLayout.Content = shellThrowMeasurement;
 
@@ -152,7 +152,7 @@ namespace Kiln_Shell_Viewer
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).CurrentProject = (this.DataContext as MainViewModel).SelectedProject;
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).ParentMainViewModel = this.DataContext as MainViewModel;
                     (shellThrowMeasurement.DataContext as ShellThrowViewModel).RefreshSelection();
-                    (shellThrowMeasurement.DataContext as ShellThrowViewModel).Prepare3D(); ;
+                    (shellThrowMeasurement.DataContext as ShellThrowViewModel).Prepare3D();
                     measurementLayout.Content = shellThrowMeasurement;
 
 
